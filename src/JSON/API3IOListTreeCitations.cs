@@ -1,0 +1,45 @@
+using Newtonsoft.Json;
+using Sync.BRATAVO.Model;
+
+namespace Sync.BRATAVO.JSON
+{
+    /// <summary>
+    /// Request for the tree citation list. Its body comes from the IOBaseRequest fields, since the
+    /// members below are JsonIgnore.
+    /// </summary>
+    public class API3IOListTreeCitations : IOBaseRequest, IRestRequest
+    {
+        [JsonIgnore]
+        public string Method { 
+            get { return "POST";}
+        }
+
+        [JsonIgnore]
+        public int Timeout
+        {
+            // Three minutes, in milliseconds.
+            get { return 180000; }
+        }
+
+        [JsonIgnore]
+        public string Accept
+        {
+            get { return "application/json"; }
+        }
+
+        [JsonIgnore]
+        public string ContentType
+        {
+            get { return "application/json; charset=utf-8"; }
+        }
+
+        [JsonIgnore]
+        public string EndPoint
+        {
+            get { return ATM3Settings.Ancestry_API_URL + "/btas/io/listtreecitations"; }
+        }
+
+        [JsonIgnore]
+        public string RedirectedURL { get; set; }
+    }
+}

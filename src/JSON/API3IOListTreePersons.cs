@@ -1,0 +1,45 @@
+using Newtonsoft.Json;
+using Sync.BRATAVO.Model;
+
+namespace Sync.BRATAVO.JSON
+{
+    /// <summary>
+    /// Tree persons list request with an IOBaseRequest body. API3ListTreePersonsRequest calls the
+    /// same endpoint path without any body fields.
+    /// </summary>
+    public class API3IOListTreePersons : IOBaseRequest, IRestRequest
+    {
+        [JsonIgnore]
+        public string Method { 
+            get { return "POST";}
+        }
+
+        [JsonIgnore]
+        public int Timeout
+        {
+            // Three minutes, in milliseconds.
+            get { return 180000; }
+        }
+
+        [JsonIgnore]
+        public string Accept
+        {
+            get { return "application/json"; }
+        }
+
+        [JsonIgnore]
+        public string ContentType
+        {
+            get { return "application/json; charset=utf-8"; }
+        }
+
+        [JsonIgnore]
+        public string EndPoint
+        {
+            get { return ATM3Settings.Ancestry_API_URL + "/btas/io/ListTreePersons"; }
+        }
+
+        [JsonIgnore]
+        public string RedirectedURL { get; set; }
+    }
+}

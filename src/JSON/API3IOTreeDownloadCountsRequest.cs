@@ -1,0 +1,46 @@
+using Newtonsoft.Json;
+using Sync.BRATAVO.Model;
+
+namespace Sync.BRATAVO.JSON
+{
+    /// <summary>
+    /// Asks for a tree's download counts. The IOTreeDownloadCountsRequest fields form the body, and
+    /// the JsonIgnore members stay out.
+    /// </summary>
+    public class API3IOTreeDownloadCountsRequest : IOTreeDownloadCountsRequest, IRestRequest
+    {
+        [JsonIgnore]
+        public string Method 
+        {
+            get { return "POST"; }
+        }
+
+        [JsonIgnore]
+        public int Timeout
+        {
+            // Three minutes, in milliseconds.
+            get { return 180000; }
+        }
+
+        [JsonIgnore]
+        public string Accept
+        {
+            get { return "application/json"; }
+        }
+
+        [JsonIgnore]
+        public string ContentType
+        {
+            get { return "application/json; charset=utf-8"; }
+        }
+
+        [JsonIgnore]
+        public string EndPoint
+        {
+            get { return ATM3Settings.Ancestry_API_URL + "/btas/io/GetTreeDownloadCounts"; }
+        }
+
+        [JsonIgnore]
+        public string RedirectedURL { get; set; }
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Text;
+using Newtonsoft.Json.Converters;
+using Newtonsoft.Json;
+using System.ComponentModel.DataAnnotations;
+
+namespace Sync.BRATAVO.Model { 
+    /// <summary>
+    /// Describes the response when adding association data. 
+    /// </summary>
+    [DataContract]
+    public class AddCitationsResponse : BaseAddResponse,  IEquatable<AddCitationsResponse>
+    { 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="AddCitationsResponse" /> class.
+        /// </summary>
+        public AddCitationsResponse() : base()
+        {
+        }
+
+        /// <summary>
+        /// Returns the string presentation of the object
+        /// </summary>
+        /// <returns>String presentation of the object</returns>
+        public override string ToString()
+        {
+            // Only the class name is printed; base members do not appear in this text.
+            StringBuilder sb = new StringBuilder();
+            sb.Append("class AddCitationsResponse {\n");
+            sb.Append("}\n");
+            return sb.ToString();
+        }
+  
+        /// <summary>
+        /// Returns the JSON string presentation of the object
+        /// </summary>
+        /// <returns>JSON string presentation of the object</returns>
+        public string ToJson() {
+            // The whole object is serialized, base members included.
+            return JsonConvert.SerializeObject(this, Formatting.Indented);
+        }
+
+        /// <summary>
+        /// Returns true if objects are equal
+        /// </summary>
+        /// <param name="obj">Object to be compared</param>
+        /// <returns>Boolean</returns>
+        public override bool Equals(object obj) {
+            // Other types arrive as null through the cast.
+            return this.Equals(obj as AddCitationsResponse);
+        }
+
+        /// <summary>
+        /// Returns true if AddCitationsResponse instances are equal
+        /// </summary>
+        /// <param name="other">Instance of AddCitationsResponse to be compared</param>
+        /// <returns>Boolean</returns>
+        public bool Equals(AddCitationsResponse other)
+        {
+            // Always false; AddPersonsResponse equality therefore only holds when both sides share
+            // one instance or both are null.
+            return false;
+        }
+
+        /// <summary>
+        /// Gets the hash code
+        /// </summary>
+        /// <returns>Hash code</returns>
+        public override int GetHashCode()
+        {
+            unchecked // Overflow is fine, just wrap
+            {
+                // Every instance hashes to 41.
+                int hash = 41;
+                return hash;
+            }
+        }
+    }
+}
