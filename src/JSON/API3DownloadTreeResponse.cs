@@ -2,6 +2,7 @@ namespace Sync.BRATAVO.JSON
 {
     using System.Collections.Generic;
     using Model;
+    using Person = Sync.BRATAVO.FMP.Model.Person;
 
     /// <summary>
     /// The collections are created when the object is built, but the deleted-ID sets are not, so

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
+using Person = Sync.BRATAVO.FMP.Model.Person;
 
 namespace Sync.BRATAVO.Model { 
     /// <summary>

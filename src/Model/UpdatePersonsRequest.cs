@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Person = Sync.BRATAVO.FMP.Model.Person;
+
+namespace Sync.BRATAVO.Model { 
+    /// <summary>
+    /// An object of this type is passed to the UpdatePersons API call.
+    /// </summary>
+    [DataContract]
+    public class UpdatePersonsRequest : BaseRequest
+    { 
+        /// <summary>
+        /// Initializes a new instance of the <see cref="UpdatePersonsRequest" /> class.
+        /// </summary>
+        /// <param name="Persons">Persons.</param>
+        public UpdatePersonsRequest(List<Person> Persons = null) : base()
+        {
+            this.Persons = Persons;
+        }
+        
+        /// <summary>
+        /// Gets or Sets Persons
+        /// </summary>
+        [DataMember(Name="Persons", EmitDefaultValue=false)]
+        public List<Person> Persons { get; set; }
+    }
+}
