@@ -26,9 +26,8 @@ namespace Sync.BRATAVO
             {
                 stream.Seek(0, SeekOrigin.Begin);
                 _bytes = new byte[stream.Length];
-                // The count returned by a single Read is ignored, so a stream that gives fewer
-                // bytes than Length leaves trailing zeros in the buffer.
-                stream.Read(_bytes, 0, _bytes.Length);
+                // Reads until the buffer is full, since one Read may give fewer bytes than asked.
+                stream.ReadExactly(_bytes, 0, _bytes.Length);
             }
             catch (Exception)
             {
