@@ -63,11 +63,11 @@ namespace Sync.BRATAVO.JSON
 		/// Gets an end point of REST call
 		/// </summary>
 		[JsonIgnore]
-		public string EndPoint => _ENDPOINT;
+		public string EndPoint => ATM3Settings.Ancestry_API_URL + _ENDPOINT;
 		/// <summary>
 		/// The endpoint
 		/// </summary>
-		private const string _ENDPOINT = "https://gateway.ancestry.com/recordservice/imageservice/getimageid";
+		private const string _ENDPOINT = "/recordservice/imageservice/getimageid";
 
 		/// <summary> Url the request was redirected to </summary>
         [JsonIgnore]
