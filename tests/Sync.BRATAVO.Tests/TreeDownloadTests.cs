@@ -12,21 +12,19 @@ namespace Sync.BRATAVO.Tests
         [Fact]
         public void TreeDownloadCallsSendTheTreeGid()
         {
-            var tree = new MemberTreeGid(":1030:42");
-            const string body = "{\"TreeGid\":{\"V\":\":1030:42\"}}";
-
-            var persons = new API3IOListTreePersons { TreeGid = tree };
-            Local.AssertCall(persons, "POST", "/btas/io/ListTreePersons");
-            Assert.Equal(body, JsonConvert.SerializeObject(persons));
-            var citations = new API3IOListTreeCitations { TreeGid = tree };
-            Local.AssertCall(citations, "POST", "/btas/io/listtreecitations");
-            Assert.Equal(body, JsonConvert.SerializeObject(citations));
-            var sources = new API3IOListTreeCitationSources { TreeGid = tree };
-            Local.AssertCall(sources, "POST", "/btas/io/listtreecitationsources");
-            Assert.Equal(body, JsonConvert.SerializeObject(sources));
-            var counts = new API3IOTreeDownloadCountsRequest { TreeGid = tree };
-            Local.AssertCall(counts, "POST", "/btas/io/GetTreeDownloadCounts");
-            Assert.Equal(body, JsonConvert.SerializeObject(counts));
+            var calls = new (IOBaseRequest Request, string Path)[]
+            {
+                (new API3IOListTreePersons(), "/btas/io/ListTreePersons"),
+                (new API3IOListTreeCitations(), "/btas/io/listtreecitations"),
+                (new API3IOListTreeCitationSources(), "/btas/io/listtreecitationsources"),
+                (new API3IOTreeDownloadCountsRequest(), "/btas/io/GetTreeDownloadCounts"),
+            };
+            foreach (var (request, path) in calls)
+            {
+                request.TreeGid = new MemberTreeGid(":1030:42");
+                Local.AssertCall((IRestRequest)request, "POST", path);
+                Assert.Equal("{\"TreeGid\":{\"V\":\":1030:42\"}}", JsonConvert.SerializeObject(request));
+            }
 
             Local.AssertCall(new API3ListTreePersonsRequest(), "POST", "/btas/io/ListTreePersons");
             Local.AssertCall(new API3ListTreeMediaRequest(), "POST", "/btas/io/ListTreeMedia");
