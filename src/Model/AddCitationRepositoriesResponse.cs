@@ -60,9 +60,8 @@ namespace Sync.BRATAVO.Model {
         /// <returns>Boolean</returns>
         public bool Equals(AddCitationRepositoriesResponse other)
         {
-            // Always false, even for the same instance or a null argument, so collections that
-            // rely on Equals never find an existing entry.
-            return false;
+            // With no fields of its own, any instance equals any other; only null differs.
+            return other != null;
         }
 
         /// <summary>
@@ -73,7 +72,7 @@ namespace Sync.BRATAVO.Model {
         {
             unchecked // Overflow is fine, just wrap
             {
-                // Every instance returns 41, consistent with an Equals that never matches.
+                // Every instance returns 41, consistent with an Equals that matches every instance.
                 int hash = 41;
                 return hash;
             }

@@ -59,8 +59,8 @@ namespace Sync.BRATAVO.Model {
         /// <returns>Boolean</returns>
         public bool Equals(AddCitationSourcesResponse other)
         {
-            // Always false, whatever the argument, including this same instance.
-            return false;
+            // With no fields of its own, any instance equals any other; only null differs.
+            return other != null;
         }
 
         /// <summary>

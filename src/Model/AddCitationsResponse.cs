@@ -59,9 +59,8 @@ namespace Sync.BRATAVO.Model {
         /// <returns>Boolean</returns>
         public bool Equals(AddCitationsResponse other)
         {
-            // Always false; AddPersonsResponse equality therefore only holds when both sides share
-            // one instance or both are null.
-            return false;
+            // With no fields of its own, any instance equals any other; only null differs.
+            return other != null;
         }
 
         /// <summary>

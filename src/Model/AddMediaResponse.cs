@@ -59,8 +59,8 @@ namespace Sync.BRATAVO.Model {
         /// <returns>Boolean</returns>
         public bool Equals(AddMediaResponse other)
         {
-            // Always false, even when compared with itself.
-            return false;
+            // With no fields of its own, any instance equals any other; only null differs.
+            return other != null;
         }
 
         /// <summary>

@@ -111,6 +111,7 @@ namespace Sync.BRATAVO.Model {
                 (
                     this.MediaTags == other.MediaTags ||
                     this.MediaTags != null &&
+                    other.MediaTags != null &&
                     this.MediaTags.SequenceEqual(other.MediaTags)
                 );
         }

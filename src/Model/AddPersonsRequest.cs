@@ -80,6 +80,7 @@ namespace Sync.BRATAVO.Model {
                 (
                     this.Persons == other.Persons ||
                     this.Persons != null &&
+                    other.Persons != null &&
                     this.Persons.SequenceEqual(other.Persons)
                 );
         }

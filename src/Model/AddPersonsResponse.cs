@@ -83,8 +83,8 @@ namespace Sync.BRATAVO.Model {
             if (other == null)
                 return false;
 
-            // The nested citations response is equal only by reference or when both are null,
-            // since its Equals always returns false.
+            // The nested citations responses are equal when both are set or both are null, since
+            // that type has no fields of its own.
             return 
                 (
                     this.AddCitationsResponse == other.AddCitationsResponse ||
@@ -94,6 +94,7 @@ namespace Sync.BRATAVO.Model {
                 (
                     this.AttributeIdMap == other.AttributeIdMap ||
                     this.AttributeIdMap != null &&
+                    other.AttributeIdMap != null &&
                     this.AttributeIdMap.SequenceEqual(other.AttributeIdMap)
                 );
         }

@@ -79,6 +79,7 @@ namespace Sync.BRATAVO.Model {
                 (
                     this.Trees == other.Trees ||
                     this.Trees != null &&
+                    other.Trees != null &&
                     this.Trees.SequenceEqual(other.Trees)
                 );
         }

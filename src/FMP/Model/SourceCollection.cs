@@ -79,6 +79,7 @@ namespace Sync.BRATAVO.FMP.Model {
                 (
                     this._SourceCollection == other._SourceCollection ||
                     this._SourceCollection != null &&
+                    other._SourceCollection != null &&
                     this._SourceCollection.SequenceEqual(other._SourceCollection)
                 );
         }

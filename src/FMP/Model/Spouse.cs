@@ -115,6 +115,7 @@ namespace Sync.BRATAVO.FMP.Model {
                 (
                     this.Childs == other.Childs ||
                     this.Childs != null &&
+                    other.Childs != null &&
                     this.Childs.SequenceEqual(other.Childs)
                 );
         }

@@ -58,9 +58,8 @@ namespace Sync.BRATAVO.FTMSMKLogger.Model
         /// <returns>Boolean</returns>
         public bool Equals(Error other)
         {
-            // Always false, even for the same instance, so Equals never matches and x.Equals(x) is
-            // false as well.
-            return false;
+            // With no data members, any instance equals any other; only null differs.
+            return other != null;
         }
 
         /// <summary>
@@ -69,8 +68,7 @@ namespace Sync.BRATAVO.FTMSMKLogger.Model
         /// <returns>Hash code</returns>
         public override int GetHashCode()
         {
-            // Every instance gives the same hash code, which is consistent with Equals never
-            // matching.
+            // Every instance gives the same hash code, as every instance is equal.
             return 41;
         }
     }
