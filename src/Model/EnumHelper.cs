@@ -25,9 +25,9 @@ namespace Sync.BRATAVO.Model
 
         public static string ToEnumString<T>(T type)
         {
-            // T is expected to be an enum type; a nullable enum passed here has its null handled
-            // by the Unknown lookup below.
-            var enumType = typeof(T);
+            // T is an enum type or a nullable one; for a nullable, its enum is looked in, and its
+            // null is handled by the Unknown lookup below.
+            var enumType = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
 
             // Null gets special handling
             if (type == null)
@@ -59,7 +59,7 @@ namespace Sync.BRATAVO.Model
         /// <returns>An enum of the given type.</returns>
         public static T ToEnum<T>(string str)
         {
-            var enumType = typeof(T);
+            var enumType = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
 
             // Look in the cache first, use a TryGetValue since we cache null values.
             object cacheValue;

@@ -1,3 +1,4 @@
+using System.Runtime.Serialization;
 using Sync.BRATAVO.Model;
 using Xunit;
 
@@ -17,6 +18,16 @@ namespace Sync.BRATAVO.Tests
             Assert.Equal(HintStatus.De, EnumHelper.ToEnum<HintStatus>("de"));
             Assert.Equal(HintType.Ph, EnumHelper.ToEnum<HintType>("ph"));
             Assert.Equal(HintViewState.U, EnumHelper.ToEnum<HintViewState>("u"));
+        }
+
+        private enum Sample { [EnumMember(Value = "unknown")] Unknown }
+
+        [Fact]
+        public void NullableEnumsMapLikeTheirEnum()
+        {
+            Assert.Equal("de", EnumHelper.ToEnumString<HintStatus?>(HintStatus.De));
+            Assert.Equal("unknown", EnumHelper.ToEnumString<Sample?>(null));
+            Assert.Equal(HintStatus.De, EnumHelper.ToEnum<HintStatus?>("de"));
         }
 
         [Fact]
