@@ -133,10 +133,10 @@ namespace Sync.BRATAVO.Model {
                     hash = hash * 59 + this.PersonGid.GetHashCode();
                 if (this.MediaId != null)
                     hash = hash * 59 + this.MediaId.GetHashCode();
-                // The tag list hashes by reference, so requests that are equal by sequence can
-                // still hash differently.
+                // Each tag folds in, in order, so requests that are equal by sequence hash alike.
                 if (this.MediaTags != null)
-                    hash = hash * 59 + this.MediaTags.GetHashCode();
+                    foreach (var tag in this.MediaTags)
+                        hash = hash * 59 + (tag?.GetHashCode() ?? 0);
                 return hash;
             }
         }

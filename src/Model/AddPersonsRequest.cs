@@ -94,12 +94,13 @@ namespace Sync.BRATAVO.Model {
             // Overflow wraps; the hash only needs to be stable.
             unchecked // Overflow is fine, just wrap
             {
-                // The list hashes by reference, so requests that are equal by sequence can still
-                // hash differently.
+                // Each person folds in, in order, so requests that are equal by sequence hash
+                // alike.
                 int hash = 41;
                 // Suitable nullity checks etc, of course :)
                 if (this.Persons != null)
-                    hash = hash * 59 + this.Persons.GetHashCode();
+                    foreach (var person in this.Persons)
+                        hash = hash * 59 + (person?.GetHashCode() ?? 0);
                 return hash;
             }
         }

@@ -108,14 +108,15 @@ namespace Sync.BRATAVO.Model {
             // Overflow wraps; the hash only needs to be stable.
             unchecked // Overflow is fine, just wrap
             {
-                // The nested response always adds 41 when present, and the map hashes by
-                // reference.
+                // The nested response always adds 41 when present, and each map entry folds in, in
+                // order.
                 int hash = 41;
                 // Suitable nullity checks etc, of course :)
                 if (this.AddCitationsResponse != null)
                     hash = hash * 59 + this.AddCitationsResponse.GetHashCode();
                 if (this.AttributeIdMap != null)
-                    hash = hash * 59 + this.AttributeIdMap.GetHashCode();
+                    foreach (var pair in this.AttributeIdMap)
+                        hash = hash * 59 + pair.GetHashCode();
                 return hash;
             }
         }

@@ -93,12 +93,12 @@ namespace Sync.BRATAVO.Model {
             // Overflow wraps; the hash only needs to be stable.
             unchecked // Overflow is fine, just wrap
             {
-                // The list hashes by reference, so requests that are equal by sequence can still
-                // hash differently.
+                // Each tree folds in, in order, so requests that are equal by sequence hash alike.
                 int hash = 41;
                 // Suitable nullity checks etc, of course :)
                 if (this.Trees != null)
-                    hash = hash * 59 + this.Trees.GetHashCode();
+                    foreach (var tree in this.Trees)
+                        hash = hash * 59 + (tree?.GetHashCode() ?? 0);
                 return hash;
             }
         }

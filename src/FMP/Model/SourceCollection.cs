@@ -93,12 +93,13 @@ namespace Sync.BRATAVO.FMP.Model {
             // Overflow wraps; only stability matters for the hash.
             unchecked // Overflow is fine, just wrap
             {
-                // The list hash is its reference hash, so two lists that compare equal by sequence
-                // can still hash differently; do not rely on this type as a dictionary key.
+                // Each item folds in, in order, so two lists that compare equal by sequence hash
+                // alike.
                 int hash = 41;
                 // Suitable nullity checks etc, of course :)
                 if (this._SourceCollection != null)
-                    hash = hash * 59 + this._SourceCollection.GetHashCode();
+                    foreach (var item in this._SourceCollection)
+                        hash = hash * 59 + (item?.GetHashCode() ?? 0);
                 return hash;
             }
         }

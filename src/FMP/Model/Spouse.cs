@@ -135,10 +135,11 @@ namespace Sync.BRATAVO.FMP.Model {
                     hash = hash * 59 + this.MarriageDate.GetHashCode();
                 if (this.MarriagePlace != null)
                     hash = hash * 59 + this.MarriagePlace.GetHashCode();
-                // The child list hashes by reference, so equal child sequences in different list
-                // objects can hash differently.
+                // Each child folds in, in order, so equal child sequences in different list objects
+                // hash alike.
                 if (this.Childs != null)
-                    hash = hash * 59 + this.Childs.GetHashCode();
+                    foreach (var child in this.Childs)
+                        hash = hash * 59 + (child?.GetHashCode() ?? 0);
                 return hash;
             }
         }
