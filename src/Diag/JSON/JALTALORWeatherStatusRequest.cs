@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Globalization;
 
 namespace Sync.BRATAVO.Diag.JSON
 {
@@ -76,7 +77,7 @@ namespace Sync.BRATAVO.Diag.JSON
             {
                 // Values are inserted without URL escaping, so platform, version and uid must
                 // already be query-safe.
-                return String.Format("{0}/weather/status?platform={1}&build={2}&uid={3}&timeutc={4}&query_type={5}",
+                return String.Format(CultureInfo.InvariantCulture, "{0}/weather/status?platform={1}&build={2}&uid={3}&timeutc={4}&query_type={5}",
                                      _serverEndPoint,
                                      _platform,
                                      _version,
